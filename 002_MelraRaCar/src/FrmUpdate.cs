@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
+using MelraRaCommon;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+
+namespace MelraRa.Car
+{
+    public partial class FrmUpdate : MelraRaCommon.MelraRaForm
+    {
+
+        MelraRaCommon.FileStruct[] filelist = new MelraRaCommon.FileStruct[0];
+        private List<string> _updatelist;
+
+        private MelraRaCommon.FTPClass cf = new MelraRaCommon.FTPClass(new Uri("ftp://203.0.113.10:1001/"), "YOUR_FTP_USER", "YOUR_FTP_PASSWORD");
+
+        string filename = "";
+        string Ver = "";
+        int i = 0;
+        int j = 0;
+
+        public FrmUpdate()
+        {
+            InitializeComponent();
+        }
+        public FrmUpdate(List<string> UpdteList)
+        {
+            InitializeComponent();
+            _updatelist = UpdteList;
+        }
+        private void Update()
+        {
+            string TempPath = Application.StartupPath.ToString() + "\\tmp";
+            if (_updatelist.Count>0)
+            {
+                filename = _updatelist[0].Split('@')[1].ToString();
+                Ver = _updatelist[0].Split('@')[0].ToString();
+                if (!Directory.Exists(TempPath + "\\" + filename))
+                {
+                    Directory.CreateDirectory(TempPath + "\\" + filename);
+                }
+
+                cf.DirectoryPath = filename;
+                filelist = cf.ListFiles();
+
+                proUpdate.Maximum = filelist[0].FileByte;
+
+                cf.DownloadProgressChanged += new MelraRaCommon.FTPClass.De_DownloadProgressChanged(client_DownloadProgressChanged);
+                cf.DownloadDataCompleted += new MelraRaCommon.FTPClass.De_DownloadDataCompleted(client_DownloadFileCompleted);
+                cf.DownloadFileAsync(filelist[0].Name, TempPath + "\\" + filename, filelist[0].Name);
+                lblname.Text = "更新版本：Ver" + Ver;
+            
+            }
+           
+        }
+        private void MoveFile(string Path, string DestinationPath)
+        {
+            string[] orglist = Directory.GetFiles(Path);
+
+            string orgFilePath = "";
+            string DestFilePath = "";
+
+            foreach (string p in orglist)
+            {
+                string name = System.IO.Path.GetFileName(p);
+                orgFilePath = Path + "\\" + name;
+                DestFilePath = DestinationPath + "\\" + name;
+
+                FileInfo f = new FileInfo(orgFilePath);
+                if (f.Exists)
+                {
+                    if (File.Exists(DestFilePath))
+                    {
+                        File.Delete(DestFilePath);
+                    }
+                    f.MoveTo(DestFilePath);
+                }
+            }
+
+        }
+
+        public void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            j++;
+            if (i < _updatelist.Count)
+            {
+                string TempPath = Application.StartupPath.ToString() + "\\tmp";
+                if (j >= filelist.Length)
+                {
+                    MoveFile(TempPath + "\\" + filename, Application.StartupPath.ToString() + "\\" + filename);
+                    i++;
+                    if (i >= _updatelist.Count)
+                    {
+                        lblname.Text = "更新完毕";
+                        Close();
+                        return;
+                    }
+
+                    filename = _updatelist[i].Split('@')[1].ToString();
+                    Ver = _updatelist[i].Split('@')[0].ToString();
+                    cf.DirectoryPath = filename;
+                    filelist = cf.ListFiles();
+                    lblname.Text = "更新版本：Ver" + Ver;
+
+                    j = 0;
+                }
+
+                FileStruct file = filelist[j];
+                proUpdate.Maximum = file.FileByte;
+                if (!Directory.Exists(TempPath + "\\" + filename))
+                {
+                    Directory.CreateDirectory(TempPath + "\\" + filename);
+                }
+                cf.DownloadFileAsync(file.Name, TempPath + "\\" + filename, file.Name);
+
+              
+            }
+            else
+            {
+                lblname.Text = "更新完毕";
+                Close();
+            }
+        }
+
+
+       
+        public void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+            
+                this.proUpdate.Value = (int)e.BytesReceived;
+
+                this.lb_upload.Text = string.Format("大小：{0}kb，已更新： {1}kb。",
+                    proUpdate.Maximum / 1024, e.BytesReceived / 1024);
+          
+            
+        }
+
+        private void FrmUpdate_Load(object sender, EventArgs e)
+        {
+            Update();
+        }
+
+        
+    }
+}
