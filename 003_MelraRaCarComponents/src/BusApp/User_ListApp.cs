@@ -147,9 +147,9 @@ namespace MelraRa.Car.Components.BusApp
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into User_List(");
-            strSql.Append("MelraRaID,UserName,Sex,ClassID,[Money],MemberPoints,Tel,MobileTel,Email,Address,Born,UserMemo,CarNo,CarBrand,CarItem,CarColor,CarKm)");
+            strSql.Append("MelraRaID,UserName,Sex,ClassID,[Money],MemberPoints,Tel,MobileTel,Email,Address,Born,UserMemo,CarNo,CarBrand,CarItem,CarColor,CarKm,LoginUserID)");
             strSql.Append(" values (");
-            strSql.Append("@MelraRaID,@UserName,@Sex,@ClassID,@Money,@MemberPoints,@Tel,@MobileTel,@Email,@Address,@Born,@UserMemo,@CarNo,@CarBrand,@CarItem,@CarColor,@CarKm)");
+            strSql.Append("@MelraRaID,@UserName,@Sex,@ClassID,@Money,@MemberPoints,@Tel,@MobileTel,@Email,@Address,@Born,@UserMemo,@CarNo,@CarBrand,@CarItem,@CarColor,@CarKm,@LoginUserID)");
             OleDbParameter[] parameters = {
 					new OleDbParameter("@MelraRaID", OleDbType.VarChar,10),
 					new OleDbParameter("@UserName", OleDbType.VarChar,48),
@@ -167,7 +167,8 @@ namespace MelraRa.Car.Components.BusApp
 					new OleDbParameter("@CarBrand", OleDbType.VarChar,255),
 					new OleDbParameter("@CarItem", OleDbType.VarChar,50),
 					new OleDbParameter("@CarColor", OleDbType.VarChar,50),
-					new OleDbParameter("@CarKm", OleDbType.Integer,4)};
+					new OleDbParameter("@CarKm", OleDbType.Integer,4),
+					new OleDbParameter("@LoginUserID", OleDbType.VarChar,50)};
             parameters[0].Value = model.MelraRaID;
             parameters[1].Value = model.UserName;
             parameters[2].Value = model.Sex;
@@ -185,6 +186,7 @@ namespace MelraRa.Car.Components.BusApp
             parameters[14].Value = model.CarItem;
             parameters[15].Value = model.CarColor;
             parameters[16].Value = model.CarKm;
+            parameters[17].Value = model.LoginUserID;
             int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
