@@ -19,7 +19,9 @@ namespace MelraRa.Car.Components.WebService_Car {
         
         /// <remarks/>
         public CarMelraRaService() {
-            this.Url = ConfigurationManager.AppSettings["CarMelraRaService"];
+            // Read from the config file itself: under Mono the first web-service client swaps
+            // ConfigurationManager.AppSettings for the (empty) ASP.NET settings.
+            this.Url = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["CarMelraRaService"].Value;
         }
         
         /// <remarks/>
