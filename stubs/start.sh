@@ -22,3 +22,5 @@ start() {
 }
 
 start CarMelraRaService 18080 mono stubs/CarMelraRaService/bin/CarMelraRaService.exe
+mkdir -p bin/ftp
+start ftp 12121 /usr/bin/python3 stubs/ftp/server.py bin/ftp

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using System.Xml;
+using MelraRaCommon;
 
 namespace CarUpdate
 {
@@ -87,7 +88,7 @@ namespace CarUpdate
 
             foreach (var FileName in Files)
             {
-                if (FileName == Path + "\\" + SqlScriptFile)
+                if (System.IO.Path.GetFileName(FileName) == SqlScriptFile)
                 {
                     //执行脚本
                     try
@@ -105,7 +106,7 @@ namespace CarUpdate
                 {
                     lb_upload.Text = "下载完成，正在更新" + FileName + "....";
                     sourceFile = FileName;
-                    destFile = DestinationPath + FileName.Substring(FileName.LastIndexOf("\\"));
+                    destFile = DestinationPath + "\\" + System.IO.Path.GetFileName(FileName);
                     var myFileInfo = new FileInfo(sourceFile);
                     if (myFileInfo.Exists)
                     {
