@@ -113,6 +113,18 @@ namespace MelraRa.Tests
         }
 
         [Fact]
+        public void ReportListsTheOrdersOfTheWholeDaysBetweenTwoDates()
+        {
+            AddOrder(10m, new DateTime(2026, 3, 1, 23, 59, 59));
+            AddOrder(20m, new DateTime(2026, 3, 2, 0, 0, 0));
+            AddOrder(30m, new DateTime(2026, 3, 3, 23, 59, 30));
+            AddOrder(40m, new DateTime(2026, 3, 4, 0, 0, 1));
+            System.Data.DataTable orders = OrderApp.GetListByOrderDate(new DateTime(2026, 3, 2, 15, 0, 0), new DateTime(2026, 3, 3, 8, 0, 0));
+            Assert.Equal(new[] { 20m, 30m }, orders.Rows.Cast<System.Data.DataRow>().Select(r => (decimal)r["实收金额"]));
+            Assert.Equal("散客", orders.Rows[0]["会员"]);
+        }
+
+        [Fact]
         public void ShopInfoAddGetUpdate()
         {
             Assert.Null(sys_ShopInfoApp.GetEnt());

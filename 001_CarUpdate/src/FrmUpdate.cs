@@ -144,7 +144,7 @@ namespace CarUpdate
                     lblname.Text = "更新完毕";
                     if (Directory.Exists(tmpPath))
                         Directory.Delete(tmpPath, true);
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\MelraRa.Car.exe");
+                    System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "MelraRa.Car.exe"));
                     Close();
                     return;
                 }

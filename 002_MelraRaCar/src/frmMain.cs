@@ -121,7 +121,7 @@ namespace MelraRa.Car
             if (this.listver.Count > 0)
             {
                 MessageBox.Show("检测到有版本更新！", "更新提醒");
-                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + @"\CarUpdate.exe");
+                System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "CarUpdate.exe"));
                 Application.Exit();
             }
         }
@@ -408,7 +408,7 @@ namespace MelraRa.Car
             if (this.listver.Count > 0)
             {
                 MessageBox.Show("检测到有版本更新！", "更新提醒");
-                System.Diagnostics.Process.Start(Application.StartupPath.ToString() + @"\CarUpdate.exe");
+                System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "CarUpdate.exe"));
                 Application.Exit();
             }
             else

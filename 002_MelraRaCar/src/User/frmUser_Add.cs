@@ -76,7 +76,7 @@ namespace MelraRa.Car.User
             // Index 0 of each list is the "-请选择-" placeholder.
             CarColor.SelectedIndex = 0;
             // 1900-1-1 equals the picker's MinDate, so it is the earliest date the field can hold.
-            Born.Text = "1900-1-1";    
+            Born.Text = "1900-01-01";    
          
             // The class with id 1 is never offered for a new member.
             ClassID.DataSource = DbHelperOleDb.GetDataTable("select id,ClassName from User_Class where id<>1 order by id");

@@ -18,8 +18,8 @@ CREATE TABLE sys_UploadToServer_DelOrderID (DelOrderIDList TEXT);
 CREATE TABLE sys_UploadToServerDate (Order_UpdateDate DATETIME, RechargeMoney_UpdateDate DATETIME);
 
 -- The administrator admin, password admin (hashed as Admin_UserApp.Encrypt stores it).
-INSERT INTO Admin_User (LoginUserID, LoginPassword, UserName, AddDate, LoginTimes, Salt, PrivilegeList, Status)
-  VALUES ('admin', '50-3B-20-4C-C6-AE-2C-B3-DB-5B-F9-DF-F7-89-62-C3', '管理员', '2015-01-01 00:00:00', 0, 'c2FsdHNhbHQ=', '', 1);
+INSERT INTO Admin_User (LoginUserID, LoginPassword, UserName, AddDate, LoginTimes, LastLoginDate, CurrentLoginDate, Salt, PrivilegeList, Status)
+  VALUES ('admin', '50-3B-20-4C-C6-AE-2C-B3-DB-5B-F9-DF-F7-89-62-C3', '管理员', '2015-01-01 00:00:00', 0, '2015-01-01 00:00:00', '2015-01-01 00:00:00', 'c2FsdHNhbHQ=', '', 1);
 -- Class 1 and member 1 are the walk-in customer.
 INSERT INTO User_Class (id, ClassName) VALUES (1, '散客');
 INSERT INTO User_Class (id, ClassName) VALUES (2, '普通会员');

@@ -304,6 +304,23 @@ namespace MelraRa.Car.Components.BusApp
         }
 
         /// <summary>
+        /// 统计报表：开始日期当天零点到结束日期当天结束之间的消费单（含会员姓名）
+        /// </summary>
+        public static DataTable GetListByOrderDate(DateTime startDate, DateTime endDate)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select o.ID as [单号],u.UserName as [会员],o.OrderSumMoney as [应收金额],o.PayMoney as [实收金额],o.OrderMemo as [备注],o.OrderDate as [开单时间] ");
+            strSql.Append(" FROM [Order] o left join User_List u on o.UserID=u.id ");
+            strSql.Append(" where o.OrderDate between @StartDate and @EndDate order by o.OrderDate");
+            OleDbParameter[] parameters = {
+					new OleDbParameter("@StartDate", OleDbType.Date),
+					new OleDbParameter("@EndDate", OleDbType.Date)};
+            parameters[0].Value = startDate.Date;
+            parameters[1].Value = endDate.Date.AddDays(1).AddSeconds(-1);
+            return DbHelperOleDb.Query(strSql.ToString(), parameters).Tables[0];
+        }
+
+        /// <summary>
         /// 获得记录总数
         /// </summary>
         public static int GetRecordCount(string strWhere)
