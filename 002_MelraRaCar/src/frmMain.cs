@@ -224,7 +224,7 @@ namespace MelraRa.Car
 
         private void lbVersion_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/DownSoft.aspx");
+            Help.ShowHelp(this, "http://www.vendor.example/DownSoft.aspx");
         }
 
         private void tsmi_关于_Click(object sender, EventArgs e)
@@ -361,14 +361,14 @@ namespace MelraRa.Car
         /// </summary>
         private void tsmi_fankui_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/ContactUs.aspx");
+            Help.ShowHelp(this, "http://www.vendor.example/ContactUs.aspx");
         }
         /// <summary>
         /// 使用帮助
         /// </summary>
         private void tsmi_help_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/Video_List.aspx");
+            Help.ShowHelp(this, "http://www.vendor.example/Video_List.aspx");
         }
 
         private void tsmi_数据同步_Click(object sender, EventArgs e)
