@@ -50,6 +50,10 @@ namespace MelraRa.Tests
             Assert.True(Admin_UserApp.Update(user));
             Assert.Equal("收银员", Admin_UserApp.GetEntByLoginUserID("clerk").UserName);
             Assert.Equal("1", Admin_UserApp.Login("clerk", "changed"));
+            user = Admin_UserApp.GetEntByID(id);
+            user.UserName = "店长";
+            Assert.True(Admin_UserApp.Update(user));
+            Assert.Equal("1", Admin_UserApp.Login("clerk", "changed"));
             Assert.True(Admin_UserApp.Delete(id));
             Assert.Null(Admin_UserApp.GetEntByLoginUserID("clerk"));
         }

@@ -96,10 +96,13 @@ namespace CarMelraRaService
                         foreach (string id in Arg(call, "OrderIDList").Split(','))
                             Orders.Remove(Arg(call, "Business_Info_ID") + "/" + id);
                         return "true";
-                    case "GetMaxRechargeMoneyDate":
+                    case "GetMaxOrderDate":
                         DateTime last;
                         LastOrderUpload.TryGetValue(int.Parse(Arg(call, "Business_Info_ID")), out last);
                         return (last == DateTime.MinValue ? new DateTime(1900, 1, 1) : last).ToString("yyyy-MM-dd HH:mm:ss");
+                    case "GetMaxRechargeMoneyDate":
+                        // The program uploads no recharges, so there is none to date.
+                        return new DateTime(1900, 1, 1).ToString("yyyy-MM-dd HH:mm:ss");
                     default:
                         throw new InvalidOperationException("no web method " + method);
                 }

@@ -66,8 +66,13 @@ namespace MelraRa.Car.Components.BusApp
         /// </summary>
         public static bool Update(Admin_UserEnt model)
         {
-            model.Salt = CreateSalt();
-            model.LoginPassword = Encrypt(UserPasswordFormat.MD5Hash, model.LoginPassword, model.Salt);
+            //密码未改动时仍是库中的密文，不再加密
+            Admin_UserEnt stored = GetEntByID(model.ID);
+            if (stored == null || model.LoginPassword != stored.LoginPassword)
+            {
+                model.Salt = CreateSalt();
+                model.LoginPassword = Encrypt(UserPasswordFormat.MD5Hash, model.LoginPassword, model.Salt);
+            }
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update Admin_User set ");
@@ -368,7 +373,7 @@ namespace MelraRa.Car.Components.BusApp
                             result = "密码不正确！";
                             break;
                         }
-                        string strSql = "update Admin_User SET CurrentLoginDate=date(),LastLoginDate=CurrentLoginDate,LoginTimes=LoginTimes+1 where id={0}";
+                        string strSql = "update Admin_User SET LastLoginDate=CurrentLoginDate,CurrentLoginDate=date(),LoginTimes=LoginTimes+1 where id={0}";
                         strSql = string.Format(strSql, user.ID);
                         DbHelperOleDb.ExecuteSql(strSql);
                         //把数据放到登录帮助类中

@@ -351,7 +351,7 @@ namespace MelraRa.Car.Components.BusApp
             strSql.Append("select sum(PayMoney) FROM [Order] ");
 
 
-            strSql.Append(string.Format(" where OrderDate BETWEEN #{0} 00:01# and #{0} 23:59#", DateTime.Now.ToString("yyyy-MM-dd")));
+            strSql.Append(string.Format(" where OrderDate >= #{0}# and OrderDate < #{1}#", DateTime.Today.ToString("yyyy-MM-dd"), DateTime.Today.AddDays(1).ToString("yyyy-MM-dd")));
 
 
             object obj = DbHelperOleDb.GetSingle(strSql.ToString());

@@ -104,7 +104,7 @@ namespace MelraRa.Car.Components.BusApp
         {
             sys_UploadToServerDateEnt ent = new sys_UploadToServerDateEnt();
 
-            ent.Order_UpdateDate = Convert.ToDateTime(new CarMelraRaService().GetMaxRechargeMoneyDate(shopId));
+            ent.Order_UpdateDate = Convert.ToDateTime(new CarMelraRaService().GetMaxOrderDate(shopId));
             ent.RechargeMoney_UpdateDate = Convert.ToDateTime(new CarMelraRaService().GetMaxRechargeMoneyDate(shopId));
             return ent;
         }

@@ -76,6 +76,14 @@ namespace MelraRa.Car.Components.WebService_Car {
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMaxOrderDate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetMaxOrderDate(int Business_Info_ID) {
+            object[] results = this.Invoke("GetMaxOrderDate", new object[] {
+                        Business_Info_ID});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMaxRechargeMoneyDate", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetMaxRechargeMoneyDate(int Business_Info_ID) {
             object[] results = this.Invoke("GetMaxRechargeMoneyDate", new object[] {
