@@ -80,9 +80,11 @@ namespace CarUpdate
             }
         }
 
-        private void MoveFile(string Path, string DestinationPath, string SqlScriptFile)
+        private bool MoveFile(string Path, string DestinationPath, string SqlScriptFile)
         {
             var Files = Directory.GetFiles(Path);
+            //先执行脚本：脚本失败时不移动任何文件
+            Array.Sort(Files, (a, b) => (System.IO.Path.GetFileName(b) == SqlScriptFile).CompareTo(System.IO.Path.GetFileName(a) == SqlScriptFile));
 
             string sourceFile, destFile;
 
@@ -98,8 +100,10 @@ namespace CarUpdate
                         File.ReadAllText(Path + "\\" + SqlScriptFile);
                         ExecuteSqlTran(sqlLines);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        lb_upload.Text = "数据库脚本执行失败：" + ex.Message;
+                        return false;
                     }
                 }
                 else
@@ -116,17 +120,28 @@ namespace CarUpdate
                     }
                 }
             }
+            return true;
         }
 
         public void client_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                lblname.Text = "更新失败";
+                lb_upload.Text = e.Cancelled ? "下载已取消" : "下载失败：" + e.Error.Message;
+                return;
+            }
             j++;
             var tmpPath = Application.StartupPath + "\\tmp";
             FileStruct MyFileStruct = new FileStruct();
             var scriptFile = "Script.sql";
             if (j >= filelist.Length)
             {
-                MoveFile(tmpPath + "\\" + filename, Application.StartupPath, scriptFile);
+                if (!MoveFile(tmpPath + "\\" + filename, Application.StartupPath, scriptFile))
+                {
+                    lblname.Text = "更新失败";
+                    return;
+                }
                 i++;
                 if (i < _updatelist.Count)
                 {

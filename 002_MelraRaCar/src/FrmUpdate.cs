@@ -84,6 +84,12 @@ namespace MelraRa.Car
 
         public void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                lblname.Text = "更新失败";
+                lb_upload.Text = e.Cancelled ? "下载已取消" : "下载失败：" + e.Error.Message;
+                return;
+            }
             j++;
             if (i < _updatelist.Count)
             {

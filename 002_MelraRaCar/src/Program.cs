@@ -9,7 +9,7 @@ namespace MelraRa.Car
         [DllImport("kernel32")]
         private extern static int GetLastError();
 
-        [DllImport("kernel32")]
+        [DllImport("kernel32", SetLastError = true)]
         private extern static IntPtr CreateMutex(SECURITY_ATTRIBUTES lpMutexAttributes, bool bInitialOwner, string lpName);
 
         [DllImport("kernel32")]
@@ -35,7 +35,7 @@ namespace MelraRa.Car
             // it, CreateMutex still returns a handle but sets the last error to
             // ERROR_ALREADY_EXISTS.
             CreateMutex(null, false, "MelraRa");
-            if (GetLastError() == ERROR_ALREADY_EXISTS)
+            if (Marshal.GetLastWin32Error() == ERROR_ALREADY_EXISTS)
             {
                 // 已经有一个客户端启动
                 MessageBox.Show("你已经打开一个客户端！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -102,10 +102,14 @@ namespace MelraRa.Car
                 {
                     if (data.Count > 0)
                     {
-                        frmMsg msgfrm = new frmMsg(data);
-                        msgfrm.Heightmax = 160;//显示框高度
-                        msgfrm.Widthmax = 250;//显示框宽度
-                        msgfrm.scrollshow();
+                        //公告窗口在界面线程中打开
+                        this.Invoke(new MyDelegate(delegate
+                        {
+                            frmMsg msgfrm = new frmMsg(data);
+                            msgfrm.Heightmax = 160;//显示框高度
+                            msgfrm.Widthmax = 250;//显示框宽度
+                            msgfrm.scrollshow();
+                        }));
                     }
                 }
 
@@ -214,7 +218,8 @@ namespace MelraRa.Car
 
         private void ThreadMethod()
         {
-            this.Invoke(new MyDelegate(DelegateMethod));
+            //取公告不占用界面线程
+            DelegateMethod();
         }
 
         private void DelegateMethod()
@@ -384,6 +389,7 @@ namespace MelraRa.Car
 
                 if (WebService.IsExistsWebService())
                 {
+                    WebService.UploadToServer();
                     //开启新的线程
                     Thread thread = new Thread(new ThreadStart(ThreadMethod));
                     thread.Start();

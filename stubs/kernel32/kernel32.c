@@ -2,7 +2,7 @@
  * Built into bin/libkernel32.so, where Mono finds DllImport("kernel32").
  *   CreateMutex: a named lock (a file lock in $XDG_RUNTIME_DIR or /tmp) held until the process
  *                ends; while another process holds it, GetLastError gives ERROR_ALREADY_EXISTS.
- *   GetLastError: the error of the last CreateMutex.
+ *   GetLastError: the error of the last CreateMutex, which it also leaves in errno.
  *   GetPrivateProfileString: reads a key of a section of an INI file. */
 #include <errno.h>
 #include <fcntl.h>
@@ -32,6 +32,7 @@ void *CreateMutex(void *attributes, int initial_owner, const char *name)
         return NULL;
     }
     last_error = flock(fd, LOCK_EX | LOCK_NB) == 0 ? 0 : ERROR_ALREADY_EXISTS;
+    errno = last_error; /* what Mono keeps for Marshal.GetLastWin32Error */
     return (void *)(long)(fd + 1);
 }
 

@@ -169,7 +169,7 @@ namespace MelraRa.Car.User
                 ent.Email = Email.Text.Trim();
                 ent.Address = Address.Text.Trim();
                 ent.Born = Born.Text;
-                if (ent.Born.ToString() == "1900年1月1日")
+                if (ent.Born.ToString() == "1900-01-01")
                 {//为空就不保存
                     ent.Born = DBNull.Value;
                 }
@@ -219,7 +219,7 @@ namespace MelraRa.Car.User
                 }
                 else//只检验库中卡号是否存在卡号登录账户，会员卡号是否已经存在
                 {
-                    DataRow dr1 = DbHelperOleDb.GetTableRow("select id from User_List where MelraRaID='" + SqlQuote(txtLoginUserID.Text) + "'");
+                    DataRow dr1 = DbHelperOleDb.GetTableRow("select id from User_List where MelraRaID='" + SqlQuote(eCard) + "' and MelraRaID<>''");
                     if (dr1[0] != DBNull.Value)
                     {
                         ShowErrorInfo("当前会员卡号已经在库中，请更换会员卡！");
@@ -651,13 +651,13 @@ namespace MelraRa.Car.User
                         user.CarNo = CarNo.Text;
                         user.LoginUserID = txtLoginUserID.Text;
 
-                        if (CarBrand.SelectedValue != null)
+                        if (CarBrand.SelectedIndex > 0)
                         {
-                            user.CarType = CarBrand.SelectedValue.ToString();
+                            user.CarType = CarBrand.Text;
                         }
-                        if (CarColor.SelectedValue != null)
+                        if (CarColor.SelectedIndex > 0)
                         {
-                            user.CarColor = CarColor.SelectedValue.ToString();
+                            user.CarColor = CarColor.Text;
                         }
                         errstr = umfDLL.WriteCardOfVIP(ihdev, user, KeyList);
                         if (errstr != "")
@@ -835,11 +835,12 @@ namespace MelraRa.Car.User
             Email.Text = user.Email;
             Address.Text = user.Address;
             ClassID.SelectedValue = user.ClassID;
-            CarBrand.SelectedValue = user.CarBrand;
-            // Born is converted through its string form, so whatever the service sends must parse
-            // as a date.
-            Born.Value = DateTime.Parse(user.Born.ToString());
-            CarColor.SelectedValue = user.CarColor;
+            CarBrand.SelectedIndex = Math.Max(0, CarBrand.FindStringExact(user.CarBrand));
+            // A birth date that is missing or before the picker's earliest date leaves the default.
+            DateTime born;
+            if (user.Born != null && DateTime.TryParse(user.Born.ToString(), out born) && born >= Born.MinDate)
+                Born.Value = born;
+            CarColor.SelectedIndex = Math.Max(0, CarColor.FindStringExact(user.CarColor));
             CarKm.Text = user.CarKm.ToString();
             CarNo.Text = user.CarNo;
             UserMemo.Text = user.UserMemo;
@@ -922,7 +923,8 @@ namespace MelraRa.Car.User
         {
             if (!radioButton1.Checked)//新增 ：15-07-30
             {
-                if ((rbReadMelraRa.Checked && txtLoginUserID.Text == "") || rbNoCard.Checked ||
+                //读卡模式下，卡上没有会员手机时登录账户随手机号改动
+                if ((rbReadMelraRa.Checked && (txtLoginUserID.Text == "" || ReadMobile == "")) || rbNoCard.Checked ||
                     rbNewMelraRa.Checked)
                 {
                     txtLoginUserID.Text = MobileTel.Text;
@@ -976,6 +978,12 @@ namespace MelraRa.Car.User
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            //释放读卡设备
+            if (ihdev > 0)
+            {
+                umfDLL.fw_exit(ihdev);
+                ihdev = 0;
             }
             base.Dispose(disposing);
         }
