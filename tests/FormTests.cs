@@ -93,6 +93,9 @@ namespace MelraRa.Tests
                 CarBrand = "宝马", CarColor = "红色", LoginUserID = mobile });
             WebService.UpLoadInfoToServer(shopId);
             User_ListApp.Delete(User_ListApp.GetEntList("id<>1").Single().id);
+            sys_ShopInfoEnt shop = sys_ShopInfoApp.GetEnt();
+            shop.ShopID = null;
+            sys_ShopInfoApp.Update(shop);
 
             using (frmUser_Add form = new frmUser_Add())
             {
@@ -103,6 +106,7 @@ namespace MelraRa.Tests
                 Assert.Equal("宝马", Find<ComboBox>(form, "CarBrand").Text);
                 Assert.Equal("红色", Find<ComboBox>(form, "CarColor").Text);
                 Find<Button>(form, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             User_ListEnt member = User_ListApp.GetEntList("id<>1").Single();
             Assert.Equal("宝马", member.CarBrand);

@@ -243,7 +243,7 @@ namespace MelraRa.Car.User
                             int shopid = 0;
                             //上传会员资料
                             sys_ShopInfoEnt shopent = sys_ShopInfoApp.GetEnt();
-                            shopid = (int)shopent.ShopID;
+                            shopid = shopent == null ? 0 : shopent.ShopID ?? 0;
                             if (lbleasycardid.Text != "")//是实体会员卡
                             {
                                 WebService.UploadToServer();//上传实体卡资料
