@@ -130,7 +130,7 @@ namespace MelraRa.Car
             }
         }
 
-        private void CheckUpdatge()
+        private void CheckUpdate()
         {
             string Ver = "0";
             if (System.IO.File.Exists(Application.StartupPath.ToString() + @"\LocalVersion.xml"))
@@ -201,7 +201,7 @@ namespace MelraRa.Car
         public void ShowTodayInfo()
         {
             this.lblUserRecordCounts.Text = string.Format("现有会员数：{0:n0}个", User_ListApp.GetRecordCount("id<>1"));
-            this.lblTodaySumPayMoeny.Text = string.Format("今日共收款：{0:c2} ", OrderApp.GetSumPayMoneyOfToday());
+            this.lblTodaySumPayMoney.Text = string.Format("今日共收款：{0:c2} ", OrderApp.GetSumPayMoneyOfToday());
 
             sys_ShopInfoEnt ent = sys_ShopInfoApp.GetEnt();
             if (ent == null)
@@ -298,7 +298,7 @@ namespace MelraRa.Car
             ShowForm_UserList();
         }
 
-        private void toolStripMenuItem6_Click(object sender, EventArgs e)
+        private void tsmi_会员管理_Click(object sender, EventArgs e)
         {
             ShowForm_UserList();
         }
@@ -322,21 +322,21 @@ namespace MelraRa.Car
                 this._frmOrderMain.WindowState = FormWindowState.Maximized;
             }
         }
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void tsmi_消费开单_Click(object sender, EventArgs e)
         {
             ShowForm_OrderMain();
         }
 
         private void tsbReport_Click(object sender, EventArgs e)
         {
-            Open_Reoprt();
+            Open_Report();
         }
 
        
         /// <summary>
         /// 统计报表
         /// </summary>
-        private void Open_Reoprt()
+        private void Open_Report()
         {
             {
                 frmReportMain childForm = new frmReportMain();
@@ -347,9 +347,9 @@ namespace MelraRa.Car
                 }
             }
         }
-        private void toolStripMenuItem7_Click(object sender, EventArgs e)
+        private void tsmi_统计报表_Click(object sender, EventArgs e)
         {
-            Open_Reoprt();
+            Open_Report();
         }
 
         /// <summary>
@@ -406,10 +406,10 @@ namespace MelraRa.Car
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void tsmi_检查更新_Click(object sender, EventArgs e)
         {
             IsCheckVer = true;
-            CheckUpdatge();
+            CheckUpdate();
 
             if (this.listver.Count > 0)
             {
@@ -423,7 +423,7 @@ namespace MelraRa.Car
             }
         }
 
-        private void tsmiUserDesic_Click(object sender, EventArgs e)
+        private void tsmi_使用说明_Click(object sender, EventArgs e)
         {
             Help.ShowHelp(this, MelraRaPath.HelpWordFile);
         }
