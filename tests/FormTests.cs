@@ -100,7 +100,7 @@ namespace MelraRa.Tests
             using (frmUser_Add form = new frmUser_Add())
             {
                 form.Show();
-                Find<RadioButton>(form, "radioButton1").PerformClick();
+                Find<RadioButton>(form, "rbReadMember").PerformClick();
                 Find<TextBox>(form, "txtMobile").Text = mobile;
                 Find<Button>(form, "btnMobile").PerformClick();
                 Assert.Equal("宝马", Find<ComboBox>(form, "CarBrand").Text);

@@ -26,7 +26,7 @@ namespace MelraRa.Car.User
         //读取卡片临时存储信息
         private string ReadMobile = string.Empty;
         //读取卡片临时存储信息
-        private string ReadCarNo = string.Empty;
+        private string ReadCardNo = string.Empty;
         #endregion
 
         public frmUser_Add()
@@ -71,7 +71,7 @@ namespace MelraRa.Car.User
             }
         }
 
-        private void frmUserClass_Add_Load(object sender, EventArgs e)
+        private void frmUser_Add_Load(object sender, EventArgs e)
         {
             // Index 0 of each list is the "-请选择-" placeholder.
             CarColor.SelectedIndex = 0;
@@ -303,7 +303,7 @@ namespace MelraRa.Car.User
             }
             // While "read registered member" is chosen, the login account comes from the fetched
             // member and is not overwritten here.
-            if (!radioButton1.Checked)//新增 ：15-07-30
+            if (!rbReadMember.Checked)//新增 ：15-07-30
             {
                 if ((rbReadMelraRa.Checked && txtLoginUserID.Text == "") || rbNoCard.Checked ||
                     rbNewMelraRa.Checked)
@@ -411,21 +411,21 @@ namespace MelraRa.Car.User
             panelCarBrandAdd.Visible = true;
         }
 
-        private void btnCardBrandSave_Click(object sender, EventArgs e)
+        private void btnCarBrandSave_Click(object sender, EventArgs e)
         {
-            if (txtCardBrand.Text.Trim() == "")
+            if (txtCarBrand.Text.Trim() == "")
             {
                 MessageBox.Show("请输入品牌名称！", "错误",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                txtCardBrand.Focus();
+                txtCarBrand.Focus();
                 return;
             }
-            txtCardBrand.Text = txtCardBrand.Text.Trim();
+            txtCarBrand.Text = txtCarBrand.Text.Trim();
             // The brand's index letter comes from the first character of its name and is
             // upper-cased, so the brand sorts under the same letter header as the others.
-            string pychar = MelraRa.Car.Components.Common.GetPYChar(txtCardBrand.Text.Substring(0, 1));
+            string pychar = MelraRa.Car.Components.Common.GetPYChar(txtCarBrand.Text.Substring(0, 1));
             pychar=pychar.ToUpper();
-            int count = DbHelperOleDb.ExecuteSql(string.Format("insert into Car_Brand (IndexPY,BrandName) values ('{0}','{1}')", SqlQuote(pychar), SqlQuote(txtCardBrand.Text)));
+            int count = DbHelperOleDb.ExecuteSql(string.Format("insert into Car_Brand (IndexPY,BrandName) values ('{0}','{1}')", SqlQuote(pychar), SqlQuote(txtCarBrand.Text)));
             if (count > 0)
             {
                 MessageBox.Show("保存成功！", "提示",
@@ -436,13 +436,13 @@ namespace MelraRa.Car.User
                 for (int i = 0; i < CarBrand.Items.Count; i++)
                 {
                     ListItem li = (ListItem)CarBrand.Items[i];
-                    if (li.Name == txtCardBrand.Text)
+                    if (li.Name == txtCarBrand.Text)
                     {
                         CarBrand.SelectedIndex = i;
                         break;
                     }
                 }
-                txtCardBrand.Text = "";
+                txtCarBrand.Text = "";
                 panelCarBrandAdd.Visible = false;
             }
             else
@@ -462,7 +462,7 @@ namespace MelraRa.Car.User
         {
             panelCarItemAdd.Visible = true;
             ListItem li = (ListItem)CarBrand.SelectedItem;
-            txtCardBrandName.Text = li.Name;
+            txtCarBrandName.Text = li.Name;
             string sql = "select SubBrand from Car_Item where BrandID=" + li.ID + " group by SubBrand";
             DataTable dt = DbHelperOleDb.GetDataTable(sql);
             cbSubBrand.Items.Clear();
@@ -730,7 +730,7 @@ namespace MelraRa.Car.User
                             // Card fields can be padded with NUL characters, which are stripped
                             // before the values are used as text.
                             ReadMobile = user.MobileTel.Replace("\0", "");
-                            ReadCarNo = user.CardID;
+                            ReadCardNo = user.CardID;
 
                             MobileTel.Text = user.MobileTel.Replace("\0", "");
                             txtLoginUserID.Text = user.LoginUserID.Replace("\0", "");
@@ -808,10 +808,10 @@ namespace MelraRa.Car.User
             }
 
             #region 从接口下载已经存在的会员资料
-            string meberStr = WebService.GetMemberInfo(txtMobile.Text.Trim());
+            string memberStr = WebService.GetMemberInfo(txtMobile.Text.Trim());
             // A null result is treated as "member not found". Fields are copied only after that
             // check, so a failed lookup leaves the form unchanged.
-            User_ListEnt user = Newtonsoft.Json.JsonConvert.DeserializeObject<User_ListEnt>(meberStr);
+            User_ListEnt user = Newtonsoft.Json.JsonConvert.DeserializeObject<User_ListEnt>(memberStr);
             if (user == null)
             {
                 MessageBox.Show("找不到会员信息！", "错误",
@@ -864,15 +864,15 @@ namespace MelraRa.Car.User
         /// clears the card number and the hidden flag labels, so a later save no longer takes the
         /// fetched-member path.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rbReadMember_CheckedChanged(object sender, EventArgs e)
         {
             cbIsWriteCard.Checked = true;
             cbIsWriteCard.Enabled = true;
             txtLoginUserID.Text = "";
             //隐藏手机录入界面
-            pnlMobile.Visible = radioButton1.Checked;
-            btnReadCard.Visible = radioButton1.Checked;//显示新卡授权按钮
-            if (!radioButton1.Checked)
+            pnlMobile.Visible = rbReadMember.Checked;
+            btnReadCard.Visible = rbReadMember.Checked;//显示新卡授权按钮
+            if (!rbReadMember.Checked)
             {
                 //切换选项后清空会员卡号：此处仅是虚拟卡情况下，实体卡会员注册时，选择“新建易施卡”或“无易施卡”选项时，亦应清空会员卡号
                 MelraRaID.Text = "";
@@ -907,7 +907,7 @@ namespace MelraRa.Car.User
                 MelraRaID.Text = "";
             }
             txtMobile.Focus();
-            if (!radioButton1.Checked)//新增 ：15-07-30
+            if (!rbReadMember.Checked)//新增 ：15-07-30
             {
                 if ((rbReadMelraRa.Checked && txtLoginUserID.Text == "") || rbNoCard.Checked ||
                     rbNewMelraRa.Checked)
@@ -921,7 +921,7 @@ namespace MelraRa.Car.User
         /// </summary>
         private void MobileTel_TextChanged(object sender, EventArgs e)
         {
-            if (!radioButton1.Checked)//新增 ：15-07-30
+            if (!rbReadMember.Checked)//新增 ：15-07-30
             {
                 //读卡模式下，卡上没有会员手机时登录账户随手机号改动
                 if ((rbReadMelraRa.Checked && (txtLoginUserID.Text == "" || ReadMobile == "")) || rbNoCard.Checked ||
@@ -1012,7 +1012,7 @@ namespace MelraRa.Car.User
             this.btnMobile = new System.Windows.Forms.Button();
             this.txtMobile = new System.Windows.Forms.TextBox();
             this.label23 = new System.Windows.Forms.Label();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.rbReadMember = new System.Windows.Forms.RadioButton();
             this.label22 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.Sex0 = new System.Windows.Forms.RadioButton();
@@ -1037,8 +1037,8 @@ namespace MelraRa.Car.User
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.panelCarBrandAdd = new System.Windows.Forms.Panel();
             this.btnCarBrandCancel = new System.Windows.Forms.Button();
-            this.btnCardBrandSave = new System.Windows.Forms.Button();
-            this.txtCardBrand = new System.Windows.Forms.TextBox();
+            this.btnCarBrandSave = new System.Windows.Forms.Button();
+            this.txtCarBrand = new System.Windows.Forms.TextBox();
             this.label17 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.CarItem = new System.Windows.Forms.ComboBox();
@@ -1059,7 +1059,7 @@ namespace MelraRa.Car.User
             this.cbSubBrand = new System.Windows.Forms.ComboBox();
             this.btnCarItemCancel = new System.Windows.Forms.Button();
             this.btnCarItemSave = new System.Windows.Forms.Button();
-            this.txtCardBrandName = new System.Windows.Forms.TextBox();
+            this.txtCarBrandName = new System.Windows.Forms.TextBox();
             this.txtCarItem = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
@@ -1142,7 +1142,7 @@ namespace MelraRa.Car.User
             this.groupBox1.Controls.Add(this.label25);
             this.groupBox1.Controls.Add(this.txtLoginUserID);
             this.groupBox1.Controls.Add(this.pnlMobile);
-            this.groupBox1.Controls.Add(this.radioButton1);
+            this.groupBox1.Controls.Add(this.rbReadMember);
             this.groupBox1.Controls.Add(this.label22);
             this.groupBox1.Controls.Add(this.panel1);
             this.groupBox1.Controls.Add(this.Born);
@@ -1265,16 +1265,16 @@ namespace MelraRa.Car.User
             this.label23.TabIndex = 0;
             this.label23.Text = "请输入手机号";
             // 
-            // radioButton1
+            // rbReadMember
             // 
-            this.radioButton1.AutoSize = true;
-            this.radioButton1.Location = new System.Drawing.Point(263, 25);
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Size = new System.Drawing.Size(107, 16);
-            this.radioButton1.TabIndex = 14;
-            this.radioButton1.Text = "读入已注册会员";
-            this.radioButton1.UseVisualStyleBackColor = true;
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.rbReadMember.AutoSize = true;
+            this.rbReadMember.Location = new System.Drawing.Point(263, 25);
+            this.rbReadMember.Name = "rbReadMember";
+            this.rbReadMember.Size = new System.Drawing.Size(107, 16);
+            this.rbReadMember.TabIndex = 14;
+            this.rbReadMember.Text = "读入已注册会员";
+            this.rbReadMember.UseVisualStyleBackColor = true;
+            this.rbReadMember.CheckedChanged += new System.EventHandler(this.rbReadMember_CheckedChanged);
             // 
             // label22
             // 
@@ -1510,8 +1510,8 @@ namespace MelraRa.Car.User
             this.panelCarBrandAdd.BackColor = System.Drawing.Color.LightGoldenrodYellow;
             this.panelCarBrandAdd.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelCarBrandAdd.Controls.Add(this.btnCarBrandCancel);
-            this.panelCarBrandAdd.Controls.Add(this.btnCardBrandSave);
-            this.panelCarBrandAdd.Controls.Add(this.txtCardBrand);
+            this.panelCarBrandAdd.Controls.Add(this.btnCarBrandSave);
+            this.panelCarBrandAdd.Controls.Add(this.txtCarBrand);
             this.panelCarBrandAdd.Controls.Add(this.label17);
             this.panelCarBrandAdd.Controls.Add(this.label16);
             this.panelCarBrandAdd.Location = new System.Drawing.Point(70, 41);
@@ -1530,23 +1530,23 @@ namespace MelraRa.Car.User
             this.btnCarBrandCancel.UseVisualStyleBackColor = true;
             this.btnCarBrandCancel.Click += new System.EventHandler(this.btnCarBrandCancel_Click);
             // 
-            // btnCardBrandSave
+            // btnCarBrandSave
             // 
-            this.btnCardBrandSave.Location = new System.Drawing.Point(113, 70);
-            this.btnCardBrandSave.Name = "btnCardBrandSave";
-            this.btnCardBrandSave.Size = new System.Drawing.Size(49, 23);
-            this.btnCardBrandSave.TabIndex = 20;
-            this.btnCardBrandSave.Text = "保存";
-            this.btnCardBrandSave.UseVisualStyleBackColor = true;
-            this.btnCardBrandSave.Click += new System.EventHandler(this.btnCardBrandSave_Click);
+            this.btnCarBrandSave.Location = new System.Drawing.Point(113, 70);
+            this.btnCarBrandSave.Name = "btnCarBrandSave";
+            this.btnCarBrandSave.Size = new System.Drawing.Size(49, 23);
+            this.btnCarBrandSave.TabIndex = 20;
+            this.btnCarBrandSave.Text = "保存";
+            this.btnCarBrandSave.UseVisualStyleBackColor = true;
+            this.btnCarBrandSave.Click += new System.EventHandler(this.btnCarBrandSave_Click);
             // 
-            // txtCardBrand
+            // txtCarBrand
             // 
-            this.txtCardBrand.Location = new System.Drawing.Point(3, 45);
-            this.txtCardBrand.MaxLength = 50;
-            this.txtCardBrand.Name = "txtCardBrand";
-            this.txtCardBrand.Size = new System.Drawing.Size(217, 21);
-            this.txtCardBrand.TabIndex = 19;
+            this.txtCarBrand.Location = new System.Drawing.Point(3, 45);
+            this.txtCarBrand.MaxLength = 50;
+            this.txtCarBrand.Name = "txtCarBrand";
+            this.txtCarBrand.Size = new System.Drawing.Size(217, 21);
+            this.txtCarBrand.TabIndex = 19;
             // 
             // label17
             // 
@@ -1732,7 +1732,7 @@ namespace MelraRa.Car.User
             this.panelCarItemAdd.Controls.Add(this.cbSubBrand);
             this.panelCarItemAdd.Controls.Add(this.btnCarItemCancel);
             this.panelCarItemAdd.Controls.Add(this.btnCarItemSave);
-            this.panelCarItemAdd.Controls.Add(this.txtCardBrandName);
+            this.panelCarItemAdd.Controls.Add(this.txtCarBrandName);
             this.panelCarItemAdd.Controls.Add(this.txtCarItem);
             this.panelCarItemAdd.Controls.Add(this.label18);
             this.panelCarItemAdd.Controls.Add(this.label20);
@@ -1772,14 +1772,14 @@ namespace MelraRa.Car.User
             this.btnCarItemSave.UseVisualStyleBackColor = true;
             this.btnCarItemSave.Click += new System.EventHandler(this.btnCarItemSave_Click);
             // 
-            // txtCardBrandName
+            // txtCarBrandName
             // 
-            this.txtCardBrandName.Enabled = false;
-            this.txtCardBrandName.Location = new System.Drawing.Point(7, 46);
-            this.txtCardBrandName.MaxLength = 50;
-            this.txtCardBrandName.Name = "txtCardBrandName";
-            this.txtCardBrandName.Size = new System.Drawing.Size(217, 21);
-            this.txtCardBrandName.TabIndex = 22;
+            this.txtCarBrandName.Enabled = false;
+            this.txtCarBrandName.Location = new System.Drawing.Point(7, 46);
+            this.txtCarBrandName.MaxLength = 50;
+            this.txtCarBrandName.Name = "txtCarBrandName";
+            this.txtCarBrandName.Size = new System.Drawing.Size(217, 21);
+            this.txtCarBrandName.TabIndex = 22;
             // 
             // txtCarItem
             // 
@@ -1873,7 +1873,7 @@ namespace MelraRa.Car.User
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "添加会员";
-            this.Load += new System.EventHandler(this.frmUserClass_Add_Load);
+            this.Load += new System.EventHandler(this.frmUser_Add_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.pnlMobile.ResumeLayout(false);
@@ -1945,8 +1945,8 @@ namespace MelraRa.Car.User
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Button btnCarBrandCancel;
-        private System.Windows.Forms.Button btnCardBrandSave;
-        private System.Windows.Forms.TextBox txtCardBrand;
+        private System.Windows.Forms.Button btnCarBrandSave;
+        private System.Windows.Forms.TextBox txtCarBrand;
         private System.Windows.Forms.Panel panelCarItemAdd;
         private System.Windows.Forms.Button btnCarItemCancel;
         private System.Windows.Forms.Button btnCarItemSave;
@@ -1954,7 +1954,7 @@ namespace MelraRa.Car.User
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.TextBox txtCardBrandName;
+        private System.Windows.Forms.TextBox txtCarBrandName;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.ComboBox cbSubBrand;
         private System.Windows.Forms.Panel panel1;
@@ -1965,7 +1965,7 @@ namespace MelraRa.Car.User
         private System.Windows.Forms.Button btnMobile;
         private System.Windows.Forms.TextBox txtMobile;
         private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton rbReadMember;
         private Label lblflag;
         private Label lbleasycardid;
         private Label label24;
