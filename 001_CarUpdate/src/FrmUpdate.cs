@@ -13,8 +13,8 @@ namespace CarUpdate
     {
         FileStruct[] filelist = new FileStruct[0];
         FTPClass cf = new FTPClass(new Uri("ftp://203.0.113.10:1001/"), "<FTP_USER>", "<FTP_PASSWORD>");
-        private int i;
-        private int j;
+        private int versionIndex;
+        private int fileIndex;
         private readonly List<string> _updatelist = new List<string>();
         private string filename = "";
         private string Ver = "";
@@ -60,7 +60,7 @@ namespace CarUpdate
             }
         }
 
-        private void Update()
+        private void StartUpdate()
         {
             var tmppath = Application.StartupPath + "\\tmp";
             if (_updatelist.Count > 0)
@@ -131,25 +131,25 @@ namespace CarUpdate
                 lb_upload.Text = e.Cancelled ? "下载已取消" : "下载失败：" + e.Error.Message;
                 return;
             }
-            j++;
+            fileIndex++;
             var tmpPath = Application.StartupPath + "\\tmp";
             FileStruct MyFileStruct = new FileStruct();
             var scriptFile = "Script.sql";
-            if (j >= filelist.Length)
+            if (fileIndex >= filelist.Length)
             {
                 if (!MoveFile(tmpPath + "\\" + filename, Application.StartupPath, scriptFile))
                 {
                     lblname.Text = "更新失败";
                     return;
                 }
-                i++;
-                if (i < _updatelist.Count)
+                versionIndex++;
+                if (versionIndex < _updatelist.Count)
                 {
-                    filename = _updatelist[i].Split('@')[1];
-                    Ver = _updatelist[i].Split('@')[0];
+                    filename = _updatelist[versionIndex].Split('@')[1];
+                    Ver = _updatelist[versionIndex].Split('@')[0];
                     cf.DirectoryPath = "/" + filename + "/";
                     filelist = cf.ListFiles();
-                    j = 0;
+                    fileIndex = 0;
                     if (!Directory.Exists(tmpPath + "\\" + filename))
                         Directory.CreateDirectory(tmpPath + "\\" + filename);
                     lblname.Text = "更新版本：Ver" + Ver;
@@ -165,7 +165,7 @@ namespace CarUpdate
                 }
             }
 
-            MyFileStruct = filelist[j];
+            MyFileStruct = filelist[fileIndex];
             lblfilename.Text = "文件名：" + MyFileStruct.Name;
             proUpdate.Maximum = MyFileStruct.FileByte;
             cf.DownloadFileAsync(MyFileStruct.Name, tmpPath + "\\" + filename, MyFileStruct.Name);
@@ -180,7 +180,7 @@ namespace CarUpdate
         private void FrmUpdate_Load(object sender, EventArgs e)
         {
             CheckUpdate();
-            Update();
+            StartUpdate();
         }
 
         private int ExecuteSql(string SQLString)

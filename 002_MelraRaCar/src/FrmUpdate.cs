@@ -19,19 +19,19 @@ namespace MelraRa.Car
 
         string filename = "";
         string Ver = "";
-        int i = 0;
-        int j = 0;
+        int versionIndex = 0;
+        int fileIndex = 0;
 
         public FrmUpdate()
         {
             InitializeComponent();
         }
-        public FrmUpdate(List<string> UpdteList)
+        public FrmUpdate(List<string> updateList)
         {
             InitializeComponent();
-            _updatelist = UpdteList;
+            _updatelist = updateList;
         }
-        private void Update()
+        private void StartUpdate()
         {
             string TempPath = Application.StartupPath.ToString() + "\\tmp";
             if (_updatelist.Count>0)
@@ -90,31 +90,31 @@ namespace MelraRa.Car
                 lb_upload.Text = e.Cancelled ? "下载已取消" : "下载失败：" + e.Error.Message;
                 return;
             }
-            j++;
-            if (i < _updatelist.Count)
+            fileIndex++;
+            if (versionIndex < _updatelist.Count)
             {
                 string TempPath = Application.StartupPath.ToString() + "\\tmp";
-                if (j >= filelist.Length)
+                if (fileIndex >= filelist.Length)
                 {
                     MoveFile(TempPath + "\\" + filename, Application.StartupPath.ToString() + "\\" + filename);
-                    i++;
-                    if (i >= _updatelist.Count)
+                    versionIndex++;
+                    if (versionIndex >= _updatelist.Count)
                     {
                         lblname.Text = "更新完毕";
                         Close();
                         return;
                     }
 
-                    filename = _updatelist[i].Split('@')[1].ToString();
-                    Ver = _updatelist[i].Split('@')[0].ToString();
+                    filename = _updatelist[versionIndex].Split('@')[1].ToString();
+                    Ver = _updatelist[versionIndex].Split('@')[0].ToString();
                     cf.DirectoryPath = filename;
                     filelist = cf.ListFiles();
                     lblname.Text = "更新版本：Ver" + Ver;
 
-                    j = 0;
+                    fileIndex = 0;
                 }
 
-                FileStruct file = filelist[j];
+                FileStruct file = filelist[fileIndex];
                 proUpdate.Maximum = file.FileByte;
                 if (!Directory.Exists(TempPath + "\\" + filename))
                 {
@@ -146,7 +146,7 @@ namespace MelraRa.Car
 
         private void FrmUpdate_Load(object sender, EventArgs e)
         {
-            Update();
+            StartUpdate();
         }
 
         
