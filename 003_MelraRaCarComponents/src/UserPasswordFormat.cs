@@ -11,6 +11,6 @@ namespace MelraRa.Car.Components
         ClearText = 0,
         MD5Hash = 1,
         Sha1Hash = 2,
-        Encyrpted = 3
+        Encrypted = 3
     }
 }
