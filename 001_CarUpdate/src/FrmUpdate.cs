@@ -44,8 +44,7 @@ namespace CarUpdate
             {
                 if (File.Exists(tmppath + "\\CarVersion.xml"))
                     File.Delete(tmppath + "\\CarVersion.xml");
-                var b = cf.DownloadFile(filenode.Name, tmppath);
-                if (b)
+                if (cf.DownloadFile(filenode.Name, tmppath))
                 {
                     var doc = new XmlDocument();
                     doc.Load(tmppath + "\\CarVersion.xml");
@@ -54,7 +53,7 @@ namespace CarUpdate
                     {
                         var node = nodes[i];
                         if (int.Parse(node.Attributes["Sort"].Value) > int.Parse(selfver))
-                            _updatelist.Add(nodes[i].Attributes["Ver"].Value + "@" + nodes[i].Attributes["FileName"].Value);
+                            _updatelist.Add(node.Attributes["Ver"].Value + "@" + node.Attributes["FileName"].Value);
                     }
                 }
             }
@@ -97,7 +96,6 @@ namespace CarUpdate
                     {
                         lb_upload.Text = "正在执行数据库脚本....";
                         var sqlLines = File.ReadAllLines(Path + "\\" + SqlScriptFile);
-                        File.ReadAllText(Path + "\\" + SqlScriptFile);
                         ExecuteSqlTran(sqlLines);
                     }
                     catch (Exception ex)
@@ -133,7 +131,6 @@ namespace CarUpdate
             }
             fileIndex++;
             var tmpPath = Application.StartupPath + "\\tmp";
-            FileStruct MyFileStruct = new FileStruct();
             var scriptFile = "Script.sql";
             if (fileIndex >= filelist.Length)
             {
@@ -165,7 +162,7 @@ namespace CarUpdate
                 }
             }
 
-            MyFileStruct = filelist[fileIndex];
+            FileStruct MyFileStruct = filelist[fileIndex];
             lblfilename.Text = "文件名：" + MyFileStruct.Name;
             proUpdate.Maximum = MyFileStruct.FileByte;
             cf.DownloadFileAsync(MyFileStruct.Name, tmpPath + "\\" + filename, MyFileStruct.Name);
@@ -197,8 +194,7 @@ namespace CarUpdate
                     try
                     {
                         connection.Open();
-                        var rows = cmd.ExecuteNonQuery();
-                        return rows;
+                        return cmd.ExecuteNonQuery();
                     }
                     catch (OleDbException E)
                     {

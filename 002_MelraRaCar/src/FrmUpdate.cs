@@ -33,11 +33,11 @@ namespace MelraRa.Car
         }
         private void StartUpdate()
         {
-            string TempPath = Application.StartupPath.ToString() + "\\tmp";
+            string TempPath = Application.StartupPath + "\\tmp";
             if (_updatelist.Count>0)
             {
-                filename = _updatelist[0].Split('@')[1].ToString();
-                Ver = _updatelist[0].Split('@')[0].ToString();
+                filename = _updatelist[0].Split('@')[1];
+                Ver = _updatelist[0].Split('@')[0];
                 if (!Directory.Exists(TempPath + "\\" + filename))
                 {
                     Directory.CreateDirectory(TempPath + "\\" + filename);
@@ -93,10 +93,10 @@ namespace MelraRa.Car
             fileIndex++;
             if (versionIndex < _updatelist.Count)
             {
-                string TempPath = Application.StartupPath.ToString() + "\\tmp";
+                string TempPath = Application.StartupPath + "\\tmp";
                 if (fileIndex >= filelist.Length)
                 {
-                    MoveFile(TempPath + "\\" + filename, Application.StartupPath.ToString() + "\\" + filename);
+                    MoveFile(TempPath + "\\" + filename, Application.StartupPath + "\\" + filename);
                     versionIndex++;
                     if (versionIndex >= _updatelist.Count)
                     {
@@ -105,8 +105,8 @@ namespace MelraRa.Car
                         return;
                     }
 
-                    filename = _updatelist[versionIndex].Split('@')[1].ToString();
-                    Ver = _updatelist[versionIndex].Split('@')[0].ToString();
+                    filename = _updatelist[versionIndex].Split('@')[1];
+                    Ver = _updatelist[versionIndex].Split('@')[0];
                     cf.DirectoryPath = filename;
                     filelist = cf.ListFiles();
                     lblname.Text = "更新版本：Ver" + Ver;

@@ -133,16 +133,16 @@ namespace MelraRa.Car
         private void CheckUpdate()
         {
             string Ver = "0";
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + @"\LocalVersion.xml"))
+            if (System.IO.File.Exists(Application.StartupPath + @"\LocalVersion.xml"))
             {
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                doc.Load(Application.StartupPath.ToString() + @"\LocalVersion.xml");
+                doc.Load(Application.StartupPath + @"\LocalVersion.xml");
                 XmlNode xmlNo = doc.SelectSingleNode("VersionList/Item");
-                Ver = xmlNo.Attributes["Sort"].Value.ToString();
+                Ver = xmlNo.Attributes["Sort"].Value;
             }
 
-            string path = Application.StartupPath.ToString() + @"\tmp";
+            string path = Application.StartupPath + @"\tmp";
             if (!System.IO.Directory.Exists(path))
             {
                 System.IO.Directory.CreateDirectory(path);
@@ -153,8 +153,7 @@ namespace MelraRa.Car
                 FileStruct filestruct = ftpcs.GetFileByName("CarVersion.xml");
                 if (filestruct.Name != "")
                 {
-                    bool r = ftpcs.DownloadFile(filestruct.Name, path);
-                    if (r)
+                    if (ftpcs.DownloadFile(filestruct.Name, path))
                     {
                         XmlDocument doc = new XmlDocument();
                         doc.XmlResolver = null;
@@ -162,10 +161,10 @@ namespace MelraRa.Car
                         XmlNodeList nodelist = doc.SelectNodes("VersionList/Item");
                         for (int i = 0; i < nodelist.Count; i++)
                         {
-                            XmlNode node = (XmlNode)nodelist[i];
+                            XmlNode node = nodelist[i];
                             if (Int32.Parse(node.Attributes["Sort"].Value) > Int32.Parse(Ver))
                             {
-                                this.listver.Add(nodelist[i].Attributes["Ver"].Value + "@" + nodelist[i].Attributes["FileName"].Value);
+                                this.listver.Add(node.Attributes["Ver"].Value + "@" + node.Attributes["FileName"].Value);
                             }
                         }
                     }
@@ -431,7 +430,7 @@ namespace MelraRa.Car
         public string IniReadValue(string Section, string Key, string IniPath)
         {
             StringBuilder s = new StringBuilder(500);
-            int i = GetPrivateProfileString(Section, Key, "", s, 500, IniPath);
+            GetPrivateProfileString(Section, Key, "", s, 500, IniPath);
             return s.ToString();
         }
     }

@@ -35,15 +35,15 @@ namespace MelraRa.Car.User
         }
 
         /// <summary>
-        /// Allows digits, backspace (8) and the decimal point (46); every other key is swallowed.
+        /// Allows digits, backspace and the decimal point; every other key is swallowed.
         /// </summary>
         private void Discount_KeyPress(object sender, KeyPressEventArgs e)
         {
             switch (e.KeyChar)
             {
-                case (char)8:
+                case '\b':
                     break;
-                case (char)46:
+                case '.':
                     break;
                 default:
                     if (e.KeyChar < '0' || e.KeyChar > '9')
@@ -60,9 +60,7 @@ namespace MelraRa.Car.User
         /// </summary>
         private void CarKm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char ch = e.KeyChar;
-
-            if (ch != 8)		//不是删除键
+            if (e.KeyChar != '\b')		//不是删除键
             {
                 if (e.KeyChar < '0' || e.KeyChar > '9')
                 {
@@ -240,10 +238,9 @@ namespace MelraRa.Car.User
                         // member already had a physical card number.
                         if (lblflag.Text == "ReadMember")
                         {//此时为临时数据时上传
-                            int shopid = 0;
                             //上传会员资料
                             sys_ShopInfoEnt shopent = sys_ShopInfoApp.GetEnt();
-                            shopid = shopent == null ? 0 : shopent.ShopID ?? 0;
+                            int shopid = shopent == null ? 0 : shopent.ShopID ?? 0;
                             if (lbleasycardid.Text != "")//是实体会员卡
                             {
                                 WebService.UploadToServer();//上传实体卡资料
@@ -267,7 +264,7 @@ namespace MelraRa.Car.User
             }
             catch (Exception ex)
             {
-                MessageBox.Show("数据保存失败！" + ex.Message.ToString(), "错误",
+                MessageBox.Show("数据保存失败！" + ex.Message, "错误",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -343,14 +340,12 @@ namespace MelraRa.Car.User
 
         private void CarBrand_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ListItem li;
-            li = (ListItem)CarBrand.Items[CarBrand.SelectedIndex];
+            ListItem li = (ListItem)CarBrand.Items[CarBrand.SelectedIndex];
             // Choosing a header or the placeholder snaps back to the placeholder and disables
             // adding a model, because only real brands have a usable id.
             if (li.ID == "0")
             {
                 CarBrand.SelectedIndex = 0;
-                li.ID = "0";
 
                 btnCarItemAdd.Enabled = false;
             }
@@ -367,8 +362,7 @@ namespace MelraRa.Car.User
         /// </summary>
         private void Show_CarItem()
         {
-            ListItem li;
-            li = (ListItem)CarBrand.SelectedItem;
+            ListItem li = (ListItem)CarBrand.SelectedItem;
             string sql = "select SubBrand from Car_Item where BrandID=" + li.ID + " group by SubBrand";
             DataTable dt = DbHelperOleDb.GetDataTable(sql);
 
@@ -390,8 +384,7 @@ namespace MelraRa.Car.User
 
         private void CarItem_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ListItem li;
-            li = (ListItem)CarItem.Items[CarItem.SelectedIndex];
+            ListItem li = (ListItem)CarItem.Items[CarItem.SelectedIndex];
             // A sub-brand header cannot stay selected; the selection falls back to the
             // placeholder.
             if (li.ID == "0")
@@ -686,7 +679,7 @@ namespace MelraRa.Car.User
             }
             catch (Exception ex)
             {
-                MessageBox.Show("读卡失败！" + ex.Message.ToString(), "错误：无法采集易施卡",
+                MessageBox.Show("读卡失败！" + ex.Message, "错误：无法采集易施卡",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -701,9 +694,8 @@ namespace MelraRa.Car.User
             ulong CardNo = umfDLL.LoadCard(ihdev, 0);
             if (CardNo != 0)
             {
-                UserListEnt user = umfDLL.GetEmptyCard();
                 string errstr = "";
-                user = umfDLL.ReadCardOfVIP(ihdev, ref errstr, KeyList);
+                UserListEnt user = umfDLL.ReadCardOfVIP(ihdev, ref errstr, KeyList);
                 user.CardID = CardNo.ToString();
                 if (errstr == "")
                 {

@@ -158,7 +158,6 @@ namespace MelraRa.Car.Components.BusApp
 					new OleDbParameter("@ID", OleDbType.Integer,4)			};
             parameters[0].Value = ID;
 
-            Admin_UserEnt model = new Admin_UserEnt();
             DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -276,7 +275,6 @@ namespace MelraRa.Car.Components.BusApp
 					new OleDbParameter("@LoginUserID", OleDbType.VarChar)			};
             parameters[0].Value = strUserID;
 
-            Admin_UserEnt model = new Admin_UserEnt();
             DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -296,8 +294,7 @@ namespace MelraRa.Car.Components.BusApp
         /// </summary>
         public static Admin_UserEnt GetLoginUserEnt()
         {
-            int ID = LoginUserHelper.LoginUserID;
-            return GetEntByID(ID);
+            return GetEntByID(LoginUserHelper.LoginUserID);
         }
 
         #endregion

@@ -184,7 +184,6 @@ namespace MelraRa.Car.Components.BusApp
 					new OleDbParameter("@ID", OleDbType.Integer,4)			};
             parameters[0].Value = ID;
 
-            OrderEnt model = new OrderEnt();
             DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {

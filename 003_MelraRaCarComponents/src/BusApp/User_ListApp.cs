@@ -60,7 +60,7 @@ namespace MelraRa.Car.Components.BusApp
         /// </summary>
         /// <param name="dr"></param>
         /// <returns></returns>
-        public static MelraRa.Car.Components.WebService_Car.Car_User_ListEnt DrToEntOfWebservice(DataRow dr)
+        public static Car_User_ListEnt DrToEntOfWebservice(DataRow dr)
         {
             if (dr[0] == DBNull.Value)
                 return null;
