@@ -5,12 +5,12 @@ cd "$(dirname "$0")"
 dotnet build MelraRa.sln -nologo -v q
 mkdir -p bin/data
 gcc -shared -fPIC -O2 -o bin/libkernel32.so stubs/kernel32/kernel32.c
-[ -f bin/data/Database.mdb ] || sqlite3 bin/data/Database.mdb < 002_MelraRaCar/src/data/Database.sql
+[ -f bin/data/Database.mdb ] || sqlite3 bin/data/Database.mdb < MelraRa.Car/src/data/Database.sql
 [ "$1" = test ] || exit 0
 
 # The tests copy a database made afresh from the schema, not the one in bin/.
 rm -f tests/bin/Database.mdb
-sqlite3 tests/bin/Database.mdb < 002_MelraRaCar/src/data/Database.sql
+sqlite3 tests/bin/Database.mdb < MelraRa.Car/src/data/Database.sql
 
 stubs/start.sh
 trap 'stubs/start.sh stop' EXIT
